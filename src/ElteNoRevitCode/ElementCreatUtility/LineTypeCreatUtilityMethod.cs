@@ -8,7 +8,7 @@ namespace HYRevitCode.ElementCreatUtility
         /// <summary>
         /// 创建线型系统样式
         /// </summary>
-        public static GraphicsStyle CreateLineType(Autodesk.Revit.DB.Document doc, string name, Color color, int widIndex, GraphicsStyleType type = GraphicsStyleType.Projection)
+        public static GraphicsStyle CreateLineType(Document doc, string name, Color color, int widIndex, GraphicsStyleType type = GraphicsStyleType.Projection)
         {
             GraphicsStyle graphicsStyle = null;
             Transaction transaction = new Transaction(doc, "SSD:创建线型系统样式");
